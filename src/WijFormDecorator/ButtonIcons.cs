@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Web.UI;
-using Juice.Extensions;
 using Juice.Framework;
 using C1.Web.Dalveno.Juice.Base;
 

@@ -8,7 +8,6 @@ using C1.Web.Dalveno.Juice.Localization;
 using Juice;
 using Juice.Framework;
 using System.Web.UI.Design;
-using Juice.Constants;
 
 namespace C1.Web.Dalveno.Juice.WijMenu
 {
@@ -137,8 +136,8 @@ namespace C1.Web.Dalveno.Juice.WijMenu
         {
             // Each comparison here names the baseline value. If PositionSettings gets a new
             // member, add it here too or edits to it will not be saved.
-            return Position.At.Left != Corner.Left || Position.At.Top != Corner.Top
-                || Position.My.Left != Corner.Left || Position.My.Top != Corner.Top
+            return Position.At.Left != HPosition.Left || Position.At.Top != VPosition.Top
+                || Position.My.Left != HPosition.Left || Position.My.Top != VPosition.Top
                 || Position.Collision.Left != CollisionMode.None || Position.Collision.Top != CollisionMode.None || Position.Offset.Left != 0 || Position.Offset.Top != 0;
         }
         /// <summary>

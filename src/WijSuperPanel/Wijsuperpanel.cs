@@ -5,8 +5,7 @@ namespace C1.Web.Dalveno.Juice.WijSuperPanel
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Web.UI;
-	using Juice.Framework;
-	using Juice.Extenders;
+	using global::Juice.Framework;
 	using WebControls = System.Web.UI.WebControls;
 
 	/// <summary>
@@ -42,7 +41,7 @@ namespace C1.Web.Dalveno.Juice.WijSuperPanel
 		/// Initializes a new instance of the WijSuperPanel class.
 		/// </summary>
 		public WijSuperPanel()
-			: base(new string[] {"wijsuperpanel"})
+			: base("wijsuperpanel")
 		{
 			// The constructor sets every nested option object up front so the ShouldSerialize
 			// methods can read their members without a null check.
@@ -331,7 +330,7 @@ namespace C1.Web.Dalveno.Juice.WijSuperPanel
 			return this.HScroller.FirstStepChangeFix != 0
 				|| this.HScroller.HoverEdgeSpan != 20 || ((IJsonEmptiable)this.HScroller.IncreaseButtonPosition).IsEmpty
 				|| ((IJsonEmptiable)this.HScroller.DecreaseButtonPosition).IsEmpty || this.HScroller.ScrollBarPosition != HScrollBarPosition.Bottom
-				|| this.HScroller.ScrollBarVisibility != VisibilityEnum.Auto
+				|| this.HScroller.ScrollBarVisibility != ScrollBarVisibility.Auto
 				|| this.HScroller.ScrollLargeChange != 10 || this.HScroller.ScrollMax != 200
 				|| this.HScroller.ScrollMin != 0 || this.HScroller.ScrollMinDragLength != 6
 				|| this.HScroller.ScrollMode != ScrollMode.ScrollBar
@@ -348,7 +347,7 @@ namespace C1.Web.Dalveno.Juice.WijSuperPanel
 			return this.VScroller.FirstStepChangeFix != 0
 				|| this.VScroller.HoverEdgeSpan != 20 || ((IJsonEmptiable)this.VScroller.IncreaseButtonPosition).IsEmpty
 				|| ((IJsonEmptiable)this.VScroller.DecreaseButtonPosition).IsEmpty || this.VScroller.ScrollBarPosition != VScrollBarPosition.Right
-				|| this.VScroller.ScrollBarVisibility != VisibilityEnum.Auto
+				|| this.VScroller.ScrollBarVisibility != ScrollBarVisibility.Auto
 				|| this.VScroller.ScrollLargeChange != 10 || this.VScroller.ScrollMax != 200
 				|| this.VScroller.ScrollMin != 0 || this.VScroller.ScrollMinDragLength != 6
 				|| this.VScroller.ScrollMode != ScrollMode.ScrollBar

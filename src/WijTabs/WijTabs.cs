@@ -4,13 +4,9 @@ namespace C1.Web.Dalveno.Juice.WijTabs
 	using C1.Web.Dalveno.Juice.Localization;
 	using System.ComponentModel;
 	using System.Drawing;
-	using JuiceControlBuilder;
-	using Juice.Framework;
-	using Juice.Extenders;
-	using Juice.Integration.WebForms;
+	using global::Juice.Framework;
 	using WebControls = System.Web.UI.WebControls;
 	using System.Web.UI;
-	using Juice.Integration.WebForms.Localization;
 	
 	/// <summary>
 	/// Represents the .NET wrapper for the Dalveno WijTabs widget.
@@ -41,7 +37,7 @@ namespace C1.Web.Dalveno.Juice.WijTabs
 		/// Initializes a new instance of the WijTabs class.
 		/// </summary>
 		public WijTabs()
-			: base(new string[] {"wijtabs"})
+			: base("wijtabs")
 		{
 
 		}
