@@ -299,12 +299,12 @@ namespace C1.Web.Dalveno.Juice
         private string GetCssUrl(int index)
         {
             bool isDebug = HttpContext.Current.IsDebuggingEnabled;
-            // CDN use is decided by the ScriptManager's EnableCdn, not by UseCDN; GetCurrent
-            // returns null and this throws when the page has no ScriptManager.
-            string cssUrl = ScriptManager.GetCurrent(this.Page).EnableCdn ? (isDebug ? this.CDNPath + WidgetExtenderControlBase.WIJMOCDNDEBUGCSS[index] : this.CDNPath + WidgetExtenderControlBase.WIJMOCDNCSS[index]) :
+            // CDN use is decided by UseCDN: a CDN link is CDNPath and the CDN file name.
+            string cssUrl = this.UseCDN ? (isDebug ? this.CDNPath + WidgetExtenderControlBase.WIJMOCDNDEBUGCSS[index] : this.CDNPath + WidgetExtenderControlBase.WIJMOCDNCSS[index]) :
              this.Page.ResolveUrl(isDebug ? WidgetExtenderControlBase.WIJMOCSS[index] : WidgetExtenderControlBase.WIJMODEBUGCSS[index]);
 
-            return cssUrl;
+            // The theme stylesheet's path names the Theme in place of aristo.
+            return cssUrl.Replace("themes/aristo/", "themes/" + this.Theme + "/");
         }
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace C1.Web.Dalveno.Juice
         private string GetJsUrl()
         {
             bool isDebug = HttpContext.Current.IsDebuggingEnabled;
-            string url = ScriptManager.GetCurrent(this.Page).EnableCdn ? (isDebug ? this.CDNPath + WIJMOCNDDEBUGJS : this.CDNPath + WIJMOCDNJS) :
+            string url = this.UseCDN ? (isDebug ? this.CDNPath + WIJMOCNDDEBUGJS : this.CDNPath + WIJMOCDNJS) :
                 this.Page.ResolveUrl(isDebug ? WIJMODEBUGJS : WIJMOJS);
 
             return url;
