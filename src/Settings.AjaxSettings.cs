@@ -10,6 +10,7 @@ namespace C1.Web.Dalveno.Juice
 	/// <summary>
 	/// Represents extended settings related to Ajax control functionality (such as data loading behavior).
 	/// </summary>
+	[System.Serializable]
 	public class AjaxSettings : Settings, IJsonSerializable
 	{
 		/// <summary>

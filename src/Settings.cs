@@ -8,6 +8,7 @@ namespace C1.Web.Dalveno.Juice
 	/// <summary>
 	/// Represents basic class for option settings of the Dalveno widgets.
 	/// </summary>
+	[Serializable]
 	public class Settings: IC1Cloneable, ICloneable
 	{
 		/// <summary>

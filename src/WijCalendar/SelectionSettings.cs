@@ -12,6 +12,7 @@ namespace C1.Web.Dalveno.Juice.WijCalendar
 	/// </summary>
 	[ParseChildren(true)]
 	[PersistChildren(false)]
+	[System.Serializable]
 	public class SelectionSettings : Settings, IJsonSerializable
 	{
 

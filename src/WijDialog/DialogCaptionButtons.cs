@@ -9,7 +9,7 @@ namespace C1.Web.Dalveno.Juice.WijDialog
     /// Groups the six dialog caption buttons so they serialize as one "captionButtons" object; the
     /// whole group is treated as empty, and left out, while every button keeps its defaults.
     /// </summary>
-    public class DialogCaptionButtons : Settings, IJsonEmptiable
+    public class DialogCaptionButtons : Settings, IJsonEmptiable, IJsonSerializable
     {
         /// <summary>
         /// Prefix for the state keys, so each button is stored under a key such as

@@ -9,7 +9,7 @@ namespace C1.Web.Dalveno.Juice.WijFormDecorator
     /// Primary and secondary icon classes for WijButton; when both are blank the whole "icons"
     /// object is left out.
     /// </summary>
-    public class ButtonIcons : Settings, IJsonEmptiable
+    public class ButtonIcons : Settings, IJsonEmptiable, IJsonSerializable
     {
 		[DefaultValue("")]
 		[NotifyParentProperty(true)]

@@ -9,12 +9,14 @@ using Xunit;
 namespace C1.Web.Dalveno.Juice.Tests
 {
 	/// <summary>
-	/// Serves the example site through example/start (Mono's ASP.NET behind nginx) on a free
-	/// loopback port, and stops both servers when disposed.
+	/// Serves the example site, with the tests' own Settings.aspx beside its page, through
+	/// example/start (Mono's ASP.NET behind nginx) on a free loopback port, and stops both servers
+	/// when disposed.
 	/// </summary>
 	public class ExampleHost : IDisposable
 	{
 		public static readonly string SiteFolder = FindSiteFolder();
+		private static readonly string TestPage = Path.Combine(SiteFolder, "Settings.aspx");
 		private readonly Process start;
 		private readonly int port;
 
@@ -24,6 +26,7 @@ namespace C1.Web.Dalveno.Juice.Tests
 			listener.Start();
 			port = ((IPEndPoint)listener.LocalEndpoint).Port;
 			listener.Stop();
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Site", "Settings.aspx"), TestPage, true);
 			start = Process.Start(new ProcessStartInfo("bash", "start " + port)
 			{
 				WorkingDirectory = SiteFolder,
@@ -76,6 +79,7 @@ namespace C1.Web.Dalveno.Juice.Tests
 		{
 			Process.Start("kill", start.Id.ToString()).WaitForExit();
 			start.WaitForExit(30000);
+			File.Delete(TestPage);
 		}
 	}
 
