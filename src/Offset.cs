@@ -44,9 +44,9 @@ namespace C1.Web.Dalveno.Juice
 
 		object ICustomOptionType.SerializeValue()
         {
-			// Writes Top first, then Left, which is the reverse of ToString. For example, Left =
-			// 10 and Top = 5 give "5 10".
-			return String.Format("{0} {1}", Top, Left);
+			// Horizontal first, as Position and Collision write it. For example, Left = 10 and
+			// Top = 5 give "10 5".
+			return String.Format("{0} {1}", Left, Top);
         }
 
 		bool Juice.Base.IJsonEmptiable.IsEmpty

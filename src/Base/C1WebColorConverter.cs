@@ -92,10 +92,9 @@ namespace C1.Web.Dalveno.Juice.Base
 
 				try
 				{
-					// ToArgb gives 8 hex digits, and Substring(2) drops the alpha pair. Example:
-					// 0xFF12AB34 becomes "#12ab34". Values with alpha below 0x10 print fewer
-					// digits.
-					result = "#" + c.ToArgb().ToString("x").Substring(2);
+					// ToArgb is written as 8 hex digits, and Substring(2) drops the alpha pair.
+					// Example: 0xFF12AB34 becomes "#12ab34".
+					result = "#" + c.ToArgb().ToString("x8").Substring(2);
 				}
 				catch (Exception)
 				{

@@ -79,10 +79,9 @@ namespace C1.Web.Dalveno.Juice.Converters
 
                 try
                 {
-                    // The ARGB value in lowercase hex drops its first two digits (alpha), e.g.
-                    // 0xFF336699 gives "#336699"; an alpha below 0x10 prints fewer digits and the
-                    // cut is off.
-                    result = "#" + c.ToArgb().ToString("x").Substring(2);
+                    // The ARGB value as 8 lowercase hex digits drops its first two (alpha), e.g.
+                    // 0xFF336699 gives "#336699".
+                    result = "#" + c.ToArgb().ToString("x8").Substring(2);
                 }
                 catch (Exception)
                 {

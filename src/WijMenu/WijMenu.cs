@@ -128,7 +128,7 @@ namespace C1.Web.Dalveno.Juice.WijMenu
         }
         /// <summary>
         /// Designer hook. Position is written to markup only when some corner, collision mode or
-        /// offset differs from Left/Top, None and 0. For example, an Offset.Left of 5 alone is
+        /// offset differs from Left/Top, Flip and 0. For example, an Offset.Left of 5 alone is
         /// enough to persist it.
         /// </summary>
         [EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -138,7 +138,7 @@ namespace C1.Web.Dalveno.Juice.WijMenu
             // member, add it here too or edits to it will not be saved.
             return Position.At.Left != HPosition.Left || Position.At.Top != VPosition.Top
                 || Position.My.Left != HPosition.Left || Position.My.Top != VPosition.Top
-                || Position.Collision.Left != CollisionMode.None || Position.Collision.Top != CollisionMode.None || Position.Offset.Left != 0 || Position.Offset.Top != 0;
+                || Position.Collision.Left != CollisionMode.Flip || Position.Collision.Top != CollisionMode.Flip || Position.Offset.Left != 0 || Position.Offset.Top != 0;
         }
         /// <summary>
         /// A value defines the menus showing/hiding animation. The showAnimation setting will be used to display the sub-menu on top, the hideAnimation is for the menu you're hiding when showing the sub-menu on top; the sliding animation will slide your submenu whilst still within the same animation container.
@@ -331,7 +331,7 @@ namespace C1.Web.Dalveno.Juice.WijMenu
             }
             set
             {
-                if (MaxHeight < 0)
+                if (value < 0)
                 {
                     throw new ArgumentOutOfRangeException("Value", " 'Value' should not be less than 0.");
                 }

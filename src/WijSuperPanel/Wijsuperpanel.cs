@@ -325,11 +325,9 @@ namespace C1.Web.Dalveno.Juice.WijSuperPanel
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public bool ShouldSerializeHScroller()
 		{
-			// The button position parts add to the result when IsEmpty is true, which is the
-			// reverse of every other check in this method.
 			return this.HScroller.FirstStepChangeFix != 0
-				|| this.HScroller.HoverEdgeSpan != 20 || ((IJsonEmptiable)this.HScroller.IncreaseButtonPosition).IsEmpty
-				|| ((IJsonEmptiable)this.HScroller.DecreaseButtonPosition).IsEmpty || this.HScroller.ScrollBarPosition != HScrollBarPosition.Bottom
+				|| this.HScroller.HoverEdgeSpan != 20 || !((IJsonEmptiable)this.HScroller.IncreaseButtonPosition).IsEmpty
+				|| !((IJsonEmptiable)this.HScroller.DecreaseButtonPosition).IsEmpty || this.HScroller.ScrollBarPosition != HScrollBarPosition.Bottom
 				|| this.HScroller.ScrollBarVisibility != ScrollBarVisibility.Auto
 				|| this.HScroller.ScrollLargeChange != 10 || this.HScroller.ScrollMax != 200
 				|| this.HScroller.ScrollMin != 0 || this.HScroller.ScrollMinDragLength != 6
@@ -345,8 +343,8 @@ namespace C1.Web.Dalveno.Juice.WijSuperPanel
 		public bool ShouldSerializeVScroller()
 		{
 			return this.VScroller.FirstStepChangeFix != 0
-				|| this.VScroller.HoverEdgeSpan != 20 || ((IJsonEmptiable)this.VScroller.IncreaseButtonPosition).IsEmpty
-				|| ((IJsonEmptiable)this.VScroller.DecreaseButtonPosition).IsEmpty || this.VScroller.ScrollBarPosition != VScrollBarPosition.Right
+				|| this.VScroller.HoverEdgeSpan != 20 || !((IJsonEmptiable)this.VScroller.IncreaseButtonPosition).IsEmpty
+				|| !((IJsonEmptiable)this.VScroller.DecreaseButtonPosition).IsEmpty || this.VScroller.ScrollBarPosition != VScrollBarPosition.Right
 				|| this.VScroller.ScrollBarVisibility != ScrollBarVisibility.Auto
 				|| this.VScroller.ScrollLargeChange != 10 || this.VScroller.ScrollMax != 200
 				|| this.VScroller.ScrollMin != 0 || this.VScroller.ScrollMinDragLength != 6
