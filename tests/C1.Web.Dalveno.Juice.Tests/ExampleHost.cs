@@ -9,14 +9,14 @@ using Xunit;
 namespace C1.Web.Dalveno.Juice.Tests
 {
 	/// <summary>
-	/// Serves the example site, with the tests' own Settings.aspx beside its page, through
+	/// Serves the example site, with the tests' own page and global resources beside its own, through
 	/// example/start (Mono's ASP.NET behind nginx) on a free loopback port, and stops both servers
 	/// when disposed.
 	/// </summary>
 	public class ExampleHost : IDisposable
 	{
 		public static readonly string SiteFolder = FindSiteFolder();
-		private static readonly string TestPage = Path.Combine(SiteFolder, "Settings.aspx");
+		private static readonly string TestSite = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Site");
 		private readonly Process start;
 		private readonly int port;
 
@@ -26,7 +26,7 @@ namespace C1.Web.Dalveno.Juice.Tests
 			listener.Start();
 			port = ((IPEndPoint)listener.LocalEndpoint).Port;
 			listener.Stop();
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Site", "Settings.aspx"), TestPage, true);
+			CopyTestSite(true);
 			start = Process.Start(new ProcessStartInfo("bash", "start " + port)
 			{
 				WorkingDirectory = SiteFolder,
@@ -46,6 +46,26 @@ namespace C1.Web.Dalveno.Juice.Tests
 				catch (WebException) when (DateTime.UtcNow < deadline && !start.HasExited)
 				{
 					Thread.Sleep(500);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Puts the tests' own files (the Site folder) into the example site, or takes them out.
+		/// </summary>
+		private static void CopyTestSite(bool copy)
+		{
+			foreach (string file in Directory.GetFiles(TestSite, "*", SearchOption.AllDirectories))
+			{
+				string target = Path.Combine(SiteFolder, file.Substring(TestSite.Length + 1));
+				Directory.CreateDirectory(Path.GetDirectoryName(target));
+				if (copy)
+				{
+					File.Copy(file, target, true);
+				}
+				else
+				{
+					File.Delete(target);
 				}
 			}
 		}
@@ -79,7 +99,7 @@ namespace C1.Web.Dalveno.Juice.Tests
 		{
 			Process.Start("kill", start.Id.ToString()).WaitForExit();
 			start.WaitForExit(30000);
-			File.Delete(TestPage);
+			CopyTestSite(false);
 		}
 	}
 

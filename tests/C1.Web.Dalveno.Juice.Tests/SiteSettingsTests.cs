@@ -37,5 +37,11 @@ namespace C1.Web.Dalveno.Juice.Tests
 			Assert.Contains("themes/midnight/jquery-dalveno.css\"", Head(host.Get("Settings.aspx", session)));
 			Assert.Contains("themes/aristo/jquery-dalveno.css\"", Head(host.Get("Settings.aspx", new CookieContainer())));
 		}
+
+		[Fact]
+		public void SiteGlobalResourcesOverrideTheEmbeddedTexts()
+		{
+			Assert.Contains("<p id=\"animation\">Site says off</p>", host.Get("Settings.aspx", new CookieContainer()));
+		}
 	}
 }

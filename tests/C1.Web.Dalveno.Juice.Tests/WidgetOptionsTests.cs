@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Drawing;
 using System.Globalization;
 using System.Web.UI;
@@ -181,6 +182,14 @@ namespace C1.Web.Dalveno.Juice.Tests
 
 			Assert.True(ajax.Cache);
 			Assert.True(selection.Month);
+		}
+
+		[Fact]
+		public void PostDataIsTakenWithoutReportingAChange()
+		{
+			IPostBackDataHandler dialog = new WijDialog.WijDialog();
+
+			Assert.False(dialog.LoadPostData("dialogExtender", new NameValueCollection { { "dialogExtender", "open" } }));
 		}
 	}
 }

@@ -1,4 +1,5 @@
 <%@ Page Language="C#" %>
+<%@ Import Namespace="C1.Web.Dalveno.Juice" %>
 <script runat="server">
     // Sets the extender's UseCDN (with a CDN path) and Theme at run time from the query.
     protected void Page_Load(object sender, EventArgs e)
@@ -21,6 +22,7 @@
 <asp:ScriptManager runat="server" />
 <asp:Panel ID="target" runat="server" />
 <dal:WijSlider ID="slider" runat="server" TargetControlID="target" />
+<p id="animation"><%= new AnimatedOption { Disabled = true } %></p>
 </form>
 </body>
 </html>
