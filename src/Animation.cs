@@ -141,10 +141,8 @@ namespace C1.Web.Dalveno.Juice
         /// Determines a value if the option properties should be rendered.
         /// </summary>
         /// <returns></returns>
-        public bool ShouldSerializeOptions()
+        public bool ShouldSerializeOption()
         {
-            // The method name does not match the property name Option, so the designer's
-            // ShouldSerialize lookup by name does not pick it up.
             return Option.Count > 0;
         }     
 	}

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using C1.Web.Dalveno.Juice.WijDialog;
@@ -26,6 +27,8 @@ namespace C1.Web.Dalveno.Juice.Tests
 					Assert.False((bool)method.Invoke(extender, null), type.Name + "." + method.Name);
 				}
 			}
+			var animation = new WijMenu.WijMenu().Animation;
+			Assert.False(TypeDescriptor.GetProperties(animation)["Option"].ShouldSerializeValue(animation));
 		}
 
 		[Fact]
@@ -37,6 +40,7 @@ namespace C1.Web.Dalveno.Juice.Tests
 			var menu = new WijMenu.WijMenu();
 			menu.Position.Offset.Left = 5;
 			menu.HideAnimation.Animated.Effect = "slide";
+			menu.Animation.Option["direction"] = "up";
 			var tooltip = new WijTooltip.WijTooltip();
 			tooltip.Position.At.Left = HPosition.Center;
 			var splitter = new WijSplitter.WijSplitter();
@@ -51,6 +55,7 @@ namespace C1.Web.Dalveno.Juice.Tests
 			Assert.False(dialog.ShouldSerializeCollapsingAnimation());
 			Assert.True(menu.ShouldSerializePosition());
 			Assert.True(menu.ShouldSerializeHideAnimation());
+			Assert.True(TypeDescriptor.GetProperties(menu.Animation)["Option"].ShouldSerializeValue(menu.Animation));
 			Assert.True(tooltip.ShouldSerializePosition());
 			Assert.True(splitter.ShouldSerializePanel2());
 			Assert.False(splitter.ShouldSerializePanel1());
