@@ -132,9 +132,8 @@ namespace C1.Web.Dalveno.Juice
         /// <returns></returns>
         public bool ShouldSerializeAnimated()
         {
-            // Effect starts as "slide", so this is true unless the animation is disabled and the
-            // effect has been changed.
-            return !Animated.Disabled || Animated.Effect == "slide";
+            // True when the animation is disabled or its effect differs from the default "slide".
+            return Animated.Disabled || Animated.Effect != "slide";
         }
 
         /// <summary>

@@ -19,10 +19,10 @@ namespace C1.Web.Dalveno.Juice
 	internal class WebConfigWorker
     {
 	    /// <summary>
-	    /// Static and shared by all requests; entries are never removed, and access is not
-	    /// synchronized.
+	    /// Static and shared by all requests; entries are never removed. Synchronized, since
+	    /// concurrent requests may write to it.
 	    /// </summary>
-	    private static Hashtable _runtimeCache = new Hashtable();
+	    private static Hashtable _runtimeCache = Hashtable.Synchronized(new Hashtable());
 
 	    /// <summary>
 	    /// A null control throws on the runtime theme check and on design-time config opening.
@@ -191,8 +191,8 @@ namespace C1.Web.Dalveno.Juice
         {
             if (HttpContext.Current == null)
             {
-                // Uses control.Site directly, unlike OpenWebConfig, which walks up the parents.
-                IWebApplication webApplication = (IWebApplication)control.Site.GetService(typeof(IWebApplication));
+                // Walks up the parents for a site, as OpenWebConfig does.
+                IWebApplication webApplication = (IWebApplication)WebConfigWorker.GetSite(control).GetService(typeof(IWebApplication));
                 return webApplication.OpenWebConfiguration(true).FilePath;
             }
             else

@@ -301,7 +301,7 @@ namespace C1.Web.Dalveno.Juice
             bool isDebug = HttpContext.Current.IsDebuggingEnabled;
             // CDN use is decided by UseCDN: a CDN link is CDNPath and the CDN file name.
             string cssUrl = this.UseCDN ? (isDebug ? this.CDNPath + WidgetExtenderControlBase.WIJMOCDNDEBUGCSS[index] : this.CDNPath + WidgetExtenderControlBase.WIJMOCDNCSS[index]) :
-             this.Page.ResolveUrl(isDebug ? WidgetExtenderControlBase.WIJMOCSS[index] : WidgetExtenderControlBase.WIJMODEBUGCSS[index]);
+             this.Page.ResolveUrl(isDebug ? WidgetExtenderControlBase.WIJMODEBUGCSS[index] : WidgetExtenderControlBase.WIJMOCSS[index]);
 
             // The theme stylesheet's path names the Theme in place of aristo.
             return cssUrl.Replace("themes/aristo/", "themes/" + this.Theme + "/");

@@ -46,9 +46,12 @@ namespace C1.Web.Dalveno.Juice.Converters
                     return new T[0];
                 }
 
-                // Empty entries are dropped: "1,,2" gives two items. Items are not trimmed here,
-                // so " 2" is left to the item converter.
-                string[] items = s.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                // Items are split at the culture's list separator ("," in the invariant culture,
+                // ";" where the comma is the decimal separator). Empty entries are dropped: "1,,2"
+                // gives two items. Items are not trimmed here, so " 2" is left to the item
+                // converter.
+                char separator = (culture ?? System.Globalization.CultureInfo.CurrentCulture).TextInfo.ListSeparator[0];
+                string[] items = s.Split(new char[] { separator }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string item in items)
                 {
                     // A new item converter is created for each item; TConverter needs a public
@@ -78,6 +81,7 @@ namespace C1.Web.Dalveno.Juice.Converters
             {
                 T[] items = value as T[];
                 System.Text.StringBuilder strValue = new System.Text.StringBuilder();
+                char separator = (culture ?? System.Globalization.CultureInfo.CurrentCulture).TextInfo.ListSeparator[0];
                 if (items.Length == 0)
                 {
                     return string.Empty;
@@ -87,13 +91,13 @@ namespace C1.Web.Dalveno.Juice.Converters
                 {
                     object obj = item;
                     TConverter converter = Activator.CreateInstance<TConverter>();
-                    // Items are joined with ", ", e.g. { 1.5, 2 } gives "1.5, 2", which
-                    // ConvertFrom can read back.
-                    strValue.AppendFormat("{0}, ", converter.ConvertTo(context, culture, obj, destinationType));
+                    // Items are joined with the list separator and a space, e.g. { 1.5, 2 } gives
+                    // "1.5, 2" in the invariant culture, which ConvertFrom can read back.
+                    strValue.AppendFormat("{0}{1} ", converter.ConvertTo(context, culture, obj, destinationType), separator);
                 }
 
-                // Removes the trailing ", " after the last item; safe because the empty case
-                // returned earlier.
+                // Removes the trailing separator and space after the last item; safe because the
+                // empty case returned earlier.
                 strValue.Remove(strValue.Length - 2, 2);
                 return strValue.ToString();
             }

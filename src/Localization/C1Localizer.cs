@@ -25,7 +25,7 @@ namespace C1.Web.Dalveno.Juice.Localization
         }
         internal static string GetString(string key, string defaultValue, CultureInfo c)
         {
-            // With no culture given, the loader uses CurrentCulture.
+            // With no culture given, the loader uses CurrentUICulture.
             string s = ((c == null) ? Loader.GetString(key) : Loader.GetString(key, c));
             if (s != null) return s;
             if (defaultValue != null) return defaultValue;

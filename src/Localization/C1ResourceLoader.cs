@@ -79,10 +79,10 @@ namespace C1.Web.Dalveno.Juice.Localization
         }
 
         /// <summary>
-        /// Static and shared across loaders and threads; Hashtable allows one writer with many
-        /// readers.
+        /// Static and shared across loaders and threads, so synchronized for its concurrent
+        /// writers.
         /// </summary>
-        private static readonly Hashtable _verifiedGlobalResources = new Hashtable();
+        private static readonly Hashtable _verifiedGlobalResources = Hashtable.Synchronized(new Hashtable());
 
         /// <summary>
         /// Initializes a new instance of the C1ResourceLoader class.
@@ -124,7 +124,7 @@ namespace C1.Web.Dalveno.Juice.Localization
         /// <returns></returns>
         public string GetString(string resourceKey)
         {
-            return GetString(resourceKey, CultureInfo.CurrentCulture);
+            return GetString(resourceKey, CultureInfo.CurrentUICulture);
         }
 
         /// <summary>

@@ -431,7 +431,7 @@ namespace C1.Web.Dalveno.Juice.WijCalendar
 		/// <summary>
 		/// A value that indicates the tooltip of next arrow.
 		/// </summary>
-		[WidgetOption("nextTooltip", "next")]
+		[WidgetOption("nextTooltip", "Next")]
 		[DefaultValue("Next")]
 		[C1Description("C1Calendar.NextToolTip")]
 		[C1Category("Category.Navigation")]

@@ -214,14 +214,13 @@ namespace C1.Web.Dalveno.Juice.WijProgressBar
         [C1Description("C1ProgressBar.MaximumValue")]
         public int MaxValue
         {
-            // The setter reads MinValue, so the order of assignment matters. With the defaults 0
-            // and 100, setting MaxValue to 50 is accepted, but setting MinValue to 150 first
-            // throws because 150 is greater than 100.
+            // The setter checks only a MinValue that was given, so markup may set the bounds in
+            // either order: MinValue 200 then MaxValue 300 is accepted.
             set
             {
                 // The test is strictly less-than, so MaxValue equal to MinValue is accepted. For
                 // example, 10 and 10 pass.
-                if (value < MinValue)
+                if (value < GetPropertyValue("MinValue", int.MinValue))
                 {
                     throw new Exception("MaxValue of WijProgressBar can't be less than or equal to MinValue");
                 }
@@ -242,13 +241,12 @@ namespace C1.Web.Dalveno.Juice.WijProgressBar
         [C1Description("C1ProgressBar.MinimumValue")]
         public int MinValue
         {
-            // Mirrors the MaxValue check against the current MaxValue. To move both bounds up,
-            // raise MaxValue first. For example, to go from 0..100 to 200..300, set MaxValue to
-            // 300 and then MinValue to 200.
+            // Mirrors the MaxValue check against a MaxValue that was given, so the bounds may be
+            // set in either order.
             set
             {
                 // Strict greater-than, so MinValue equal to MaxValue does not throw.
-                if (value > MaxValue)
+                if (value > GetPropertyValue("MaxValue", int.MaxValue))
                 {
                     throw new Exception("MinValue of WijProgressBar can't be more than or equal to MaxValue");
                 }

@@ -25,6 +25,9 @@ namespace C1.Web.Dalveno.Juice.Tests
 			var parsed = (DateTime[])dates.ConvertFrom(null, Invariant, "2012-05-01,2012-05-03");
 			Assert.Equal(new[] { new DateTime(2012, 5, 1), new DateTime(2012, 5, 3) }, parsed);
 			Assert.Equal("2012-05-01, 2012-05-03", dates.ConvertTo(null, Invariant, parsed, typeof(string)));
+			var german = new CultureInfo("de-DE");
+			object text = doubles.ConvertTo(null, german, new[] { 1.5, 2 }, typeof(string));
+			Assert.Equal(new[] { 1.5, 2 }, doubles.ConvertFrom(null, german, text));
 		}
 
 		[Fact]

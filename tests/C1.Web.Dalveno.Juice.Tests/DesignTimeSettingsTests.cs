@@ -24,6 +24,12 @@ namespace C1.Web.Dalveno.Juice.Tests
 			Assert.Contains("key=\"DalvenoUseCDN\" value=\"True\"", text);
 			Assert.Equal("midnight", other.Theme);
 			Assert.True(other.UseCDN);
+			var panel = new System.Web.UI.WebControls.Panel();
+			panel.Site = new DesignerSite(panel, webConfig);
+			var nested = new WijSlider.WijSlider();
+			panel.Controls.Add(nested);
+			nested.CDNPath = "cdn/";
+			Assert.Contains("key=\"DalvenoCDNPath\" value=\"cdn/\"", File.ReadAllText(webConfig));
 			File.Delete(webConfig);
 		}
 	}

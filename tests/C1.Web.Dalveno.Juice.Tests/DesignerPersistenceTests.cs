@@ -29,6 +29,7 @@ namespace C1.Web.Dalveno.Juice.Tests
 			}
 			var animation = new WijMenu.WijMenu().Animation;
 			Assert.False(TypeDescriptor.GetProperties(animation)["Option"].ShouldSerializeValue(animation));
+			Assert.False(animation.ShouldSerializeAnimated());
 		}
 
 		[Fact]
@@ -41,6 +42,8 @@ namespace C1.Web.Dalveno.Juice.Tests
 			menu.Position.Offset.Left = 5;
 			menu.HideAnimation.Animated.Effect = "slide";
 			menu.Animation.Option["direction"] = "up";
+			menu.Animation.Animated.Disabled = true;
+			menu.Animation.Animated.Effect = "fade";
 			var tooltip = new WijTooltip.WijTooltip();
 			tooltip.Position.At.Left = HPosition.Center;
 			var splitter = new WijSplitter.WijSplitter();
@@ -56,6 +59,7 @@ namespace C1.Web.Dalveno.Juice.Tests
 			Assert.True(menu.ShouldSerializePosition());
 			Assert.True(menu.ShouldSerializeHideAnimation());
 			Assert.True(TypeDescriptor.GetProperties(menu.Animation)["Option"].ShouldSerializeValue(menu.Animation));
+			Assert.True(menu.Animation.ShouldSerializeAnimated());
 			Assert.True(tooltip.ShouldSerializePosition());
 			Assert.True(splitter.ShouldSerializePanel2());
 			Assert.False(splitter.ShouldSerializePanel1());

@@ -69,6 +69,8 @@ namespace C1.Web.Dalveno.Juice.Tests
 			Assert.Throws<Exception>(() => progressBar.MaxValue = 40);
 			Assert.Throws<Exception>(() => progressBar.MinValue = 60);
 			Assert.Equal(50, progressBar.MaxValue);
+			var raised = new WijProgressBar.WijProgressBar { MinValue = 200, MaxValue = 300 };
+			Assert.Equal(200, raised.MinValue);
 		}
 
 		[Fact]
