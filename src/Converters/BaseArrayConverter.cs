@@ -50,8 +50,7 @@ namespace C1.Web.Dalveno.Juice.Converters
                 // ";" where the comma is the decimal separator). Empty entries are dropped: "1,,2"
                 // gives two items. Items are not trimmed here, so " 2" is left to the item
                 // converter.
-                char separator = (culture ?? System.Globalization.CultureInfo.CurrentCulture).TextInfo.ListSeparator[0];
-                string[] items = s.Split(new char[] { separator }, StringSplitOptions.RemoveEmptyEntries);
+                string[] items = s.Split(new char[] { GetListSeparator(culture) }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string item in items)
                 {
                     // A new item converter is created for each item; TConverter needs a public
@@ -81,11 +80,12 @@ namespace C1.Web.Dalveno.Juice.Converters
             {
                 T[] items = value as T[];
                 System.Text.StringBuilder strValue = new System.Text.StringBuilder();
-                char separator = (culture ?? System.Globalization.CultureInfo.CurrentCulture).TextInfo.ListSeparator[0];
                 if (items.Length == 0)
                 {
                     return string.Empty;
                 }
+
+                char separator = GetListSeparator(culture);
 
                 foreach (T item in items)
                 {
@@ -102,6 +102,14 @@ namespace C1.Web.Dalveno.Juice.Converters
                 return strValue.ToString();
             }
             return base.ConvertTo(context, culture, value, destinationType);
+        }
+
+        /// <summary>
+        /// The list separator of the culture, or of the current culture when none is given.
+        /// </summary>
+        private static char GetListSeparator(System.Globalization.CultureInfo culture)
+        {
+            return (culture ?? System.Globalization.CultureInfo.CurrentCulture).TextInfo.ListSeparator[0];
         }
 
     }
